@@ -379,6 +379,7 @@ public class Menu : MonoBehaviour
 				Touch touch4 = Input.touches[m];
 				if (touch4.phase == TouchPhase.Began && ((GUIElement)this.FREESTYLE).HitTest((Vector3)touch4.position))
 				{
+					PlayerPrefs.SetInt("Drifting", 1);
 					Application.LoadLevel("Maps");
 				}
 			}
