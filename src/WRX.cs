@@ -366,8 +366,8 @@ public class WRX : MonoBehaviour
 		}
 		if (GearRBool) EngineSound = (- RL.rpm / 500) + 0.3f;
 
-		// The reverse check right after always sets brakeTorque again, so this rev-limiter braking
-		// is overwritten in the same step.
+		// From 2800 rpm the rev limiter brakes the rear wheels; the reverse check right after
+		// leaves that braking in place.
 		if (RL.rpm >= 2800)
 		{
 			RL.brakeTorque = Torque + 100;
@@ -383,7 +383,7 @@ public class WRX : MonoBehaviour
 			RL.brakeTorque = 1000;
 			RR.brakeTorque = 1000;
 		}
-		else 
+		else if (RL.rpm < 2800)
 		{
 			RL.brakeTorque = 0;
 			RR.brakeTorque = 0;
