@@ -32,9 +32,10 @@ public class Dyno1 : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// A "NewGame" of 0 (also the value when the key is missing) seeds the default torque table
-		// once and marks the save so it is not reseeded.
-		if (PlayerPrefs.GetInt("NewGame") == 0)
+		// A "NewGameDyno" of 0 (also the value when the key is missing) seeds the default torque
+		// table once and marks the save so it is not reseeded. The mark is this table's own, apart
+		// from Menu's "NewGame", so each seeds its defaults whichever scene runs first.
+		if (PlayerPrefs.GetInt("NewGameDyno") == 0)
 		{
 			PlayerPrefs.SetInt("rpm1000", 100);
 			PlayerPrefs.SetInt("rpm2000", 100);
@@ -45,7 +46,7 @@ public class Dyno1 : MonoBehaviour
 			PlayerPrefs.SetInt("rpm7000", 300);
 			PlayerPrefs.SetInt("rpm8000", 280);
 			PlayerPrefs.SetInt("rpm9000", 200);
-			PlayerPrefs.SetInt("NewGame", 1);
+			PlayerPrefs.SetInt("NewGameDyno", 1);
 		}
 		Rpm1000 = PlayerPrefs.GetInt("rpm1000");
 		Rpm2000 = PlayerPrefs.GetInt("rpm2000");
