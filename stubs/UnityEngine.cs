@@ -286,8 +286,7 @@ namespace UnityEngine
 		Began,
 		Moved,
 		Stationary,
-		Ended,
-		Canceled
+		Ended
 	}
 
 	public struct Touch
@@ -315,11 +314,10 @@ namespace UnityEngine
 		}
 	}
 
-	// The host runs one fixed step a frame, so a frame lasts the fixed step.
+	// The host runs one fixed step of 0.02 s a frame.
 	public static class Time
 	{
-		public static float fixedDeltaTime = 0.02f;
-		public static float deltaTime => fixedDeltaTime;
+		public static float deltaTime => 0.02f;
 	}
 
 	// The host names its scenes in build order, sets loadedLevel when it loads one, and carries out
