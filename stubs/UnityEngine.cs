@@ -56,7 +56,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public Rigidbody rigidbody => gameObject.GetComponent<Rigidbody>();
+		public Rigidbody rigidbody => gameObject.rigidbody;
 		public AudioSource audio => gameObject.GetComponent<AudioSource>();
 	}
 
@@ -225,6 +225,12 @@ namespace UnityEngine
 			var rect = GetScreenRect();
 			return screenPosition.x >= rect.x && screenPosition.x < rect.x + rect.width && screenPosition.y >= rect.y && screenPosition.y < rect.y + rect.height;
 		}
+
+		// A rect given in pixels, moved by the transform's viewport position.
+		protected Rect Place(float x, float y, float width, float height)
+		{
+			return new Rect(x + transform.position.x * Screen.width, y + transform.position.y * Screen.height, width, height);
+		}
 	}
 
 	// Text is anchored at its upper left and drawn in fixed glyphs of GlyphWidth x GlyphHeight px.
@@ -236,12 +242,7 @@ namespace UnityEngine
 		public Color color = Color.white;
 		public Vector2 pixelOffset;
 
-		public override Rect GetScreenRect()
-		{
-			var x = pixelOffset.x + transform.position.x * Screen.width;
-			var top = pixelOffset.y + transform.position.y * Screen.height;
-			return new Rect(x, top - GlyphHeight, text.Length * GlyphWidth, GlyphHeight);
-		}
+		public override Rect GetScreenRect() => Place(pixelOffset.x, pixelOffset.y - GlyphHeight, text.Length * GlyphWidth, GlyphHeight);
 	}
 
 	public class GUITexture : GUIElement
@@ -249,10 +250,7 @@ namespace UnityEngine
 		public Rect pixelInset;
 		public Color color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
 
-		public override Rect GetScreenRect()
-		{
-			return new Rect(pixelInset.x + transform.position.x * Screen.width, pixelInset.y + transform.position.y * Screen.height, pixelInset.width, pixelInset.height);
-		}
+		public override Rect GetScreenRect() => Place(pixelInset.x, pixelInset.y, pixelInset.width, pixelInset.height);
 	}
 
 	public class TextMesh : Component
