@@ -136,10 +136,10 @@ public class Garage : MonoBehaviour
         Stage.transform.position = new Vector3(toX17, Stage.transform.position.y, Stage.transform.position.z);
     }
     /// <summary>
-    /// Runs every physics step. It first resolves which part was tapped. It then shows and handles
-    /// the purchase for that part, and finally refreshes the cash label.
+    /// Runs every frame, so each tap is seen once. It first resolves which part was tapped. It then
+    /// shows and handles the purchase for that part, and finally refreshes the cash label.
     /// </summary>
-    public virtual void FixedUpdate()
+    public virtual void Update()
     {
         float toX81;
         float toX82;
@@ -212,7 +212,7 @@ public class Garage : MonoBehaviour
         float toX149;
         float toX150;
         // Selection reacts only to a touch's Began phase over the icon. If two icons are touched
-        // in the same step, the one checked later in this sequence wins.
+        // in the same frame, the one checked later in this sequence wins.
         foreach (Touch touch in Input.touches)
         {
             if ((touch.phase == TouchPhase.Began && Block.HitTest(touch.position)))
@@ -428,7 +428,7 @@ public class Garage : MonoBehaviour
                             PlayerPrefs.SetInt("rpm8000", (PlayerPrefs.GetInt("rpm8000") + 5));
                             PlayerPrefs.SetInt("rpm9000", (PlayerPrefs.GetInt("rpm9000") + 5));
                             // Install is moved back off-screen and the preview is cleared. The
-                            // next step's branch for the new stage puts it back at x = 0 while the
+                            // next frame's branch for the new stage puts it back at x = 0 while the
                             // part is still selected.
                             toX84 = 100;
                             Install.transform.position = new Vector3(toX84, Install.transform.position.y, Install.transform.position.
@@ -1565,7 +1565,7 @@ public class Garage : MonoBehaviour
                 PlayerPrefs.SetInt("Upgrade", 0);
             }
         }
-        // Refreshed on every step, so the shown cash follows the saved Money value after any
+        // Refreshed on every frame, so the shown cash follows the saved Money value after any
         // purchase. For example, Money 1500 shows "CASH: 1500".
         CashText.text = RuntimeServices.op_Addition("CASH: ", PlayerPrefs.GetInt("Money").ToString());
     }

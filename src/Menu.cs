@@ -57,7 +57,7 @@ public class Menu : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs once before the first FixedUpdate. Preferences must be loaded here because FixedUpdate
+	/// Runs once before the first Update. Preferences must be loaded here because Update
 	/// writes SmokeMode, Colors and Vignetting back from the bools every options frame.
 	/// </summary>
 	public virtual void Start()
@@ -141,7 +141,7 @@ public class Menu : MonoBehaviour
 		vector25.y = (float)num3;
 		this.StabText.pixelOffset = vector25;
 		// The bar's inset x of 100 is also the zero point of the percentage formula in
-		// FixedUpdate. Moving the bar requires changing that formula too.
+		// Update. Moving the bar requires changing that formula too.
 		int num4 = 100;
 		Rect rect = this.StabBar.pixelInset;
 		rect.x = (float)num4;
@@ -214,7 +214,7 @@ public class Menu : MonoBehaviour
 		Vector2 vector219 = this.SMOKE.pixelOffset;
 		vector219.y = (float)num17;
 		this.SMOKE.pixelOffset = vector219;
-		// The camera starts exactly on the main-screen target used in FixedUpdate, so the main
+		// The camera starts exactly on the main-screen target used in Update, so the main
 		// screen needs no fly-in.
 		this.CamCentre.position = new Vector3(27.44589f, 1.936359f, 2.5f);
 		this.CamCentre.eulerAngles = new Vector3(357.3132f, 315.0025f, (float)0);
@@ -223,13 +223,13 @@ public class Menu : MonoBehaviour
 		this.SliderPos1 = PlayerPrefs.GetFloat("Stabilization");
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
-		// The cash label is refreshed from preferences every step, so changes saved by other
+		// The cash label is refreshed from preferences every frame, so changes saved by other
 		// scenes show without extra code.
 		this.CashText.text = string.Concat("CASH: ", PlayerPrefs.GetInt("Money").ToString());
 		// This block only lays out the main screen and reads its buttons. Flags changed here take
-		// effect later in the same step, because the Maps and Options blocks below are checked
+		// effect later in the same frame, because the Maps and Options blocks below are checked
 		// afterwards.
 		if (this.MainBool)
 		{
@@ -385,7 +385,7 @@ public class Menu : MonoBehaviour
 			}
 		}
 		// Second main-screen pass. It moves the camera home at 6% of the remaining distance per
-		// fixed step and snaps the rotation at once.
+		// frame and snaps the rotation at once.
 		if (this.MainBool)
 		{
 			int num24 = 100;
@@ -476,14 +476,14 @@ public class Menu : MonoBehaviour
 					PlayerPrefs.SetFloat("Stabilization", touch.position.x - 15);
 				}
 			}
-			// The knob eases 10% of the way toward its target each fixed step rather than jumping
+			// The knob eases 10% of the way toward its target each frame rather than jumping
 			// to it.
 			float single = Mathf.Lerp(this.StabSlider.pixelInset.x, this.SliderPos1, 0.1f);
 			Rect rect = this.StabSlider.pixelInset;
 			rect.x = single;
 			this.StabSlider.pixelInset = rect;
-			// Preferences are flushed to disk every fixed step while options is open, including
-			// steps with no change.
+			// Preferences are flushed to disk every frame while options is open, including
+			// frames with no change.
 			PlayerPrefs.Save();
 			// Percentage is (stored - bar x + 15) / 4.5. With the bar at 100, a touch at x 550
 			// stores 535 and shows 100%. A touch at x 115 shows 3%.
@@ -499,7 +499,7 @@ public class Menu : MonoBehaviour
 				}
 			}
 			// A toggle flips once per new touch. Two fingers landing on the same button in one
-			// step flip it twice.
+			// frame flip it twice.
 			for (int k = 0; k < ((Array)Input.touches).Length; k++)
 			{
 				Touch touch2 = Input.touches[k];

@@ -3,7 +3,7 @@ using UnityEngine;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// Body colour is rebuilt from H, S and V every fixed step and saved to PlayerPrefs; touches only
+/// Body colour is rebuilt from H, S and V every frame and saved to PlayerPrefs; touches only
 /// count while a finger rests still on a control.
 /// </summary>
 [Serializable]
@@ -80,13 +80,13 @@ public class PaintShop : MonoBehaviour
 		TouchPosY2 = Saturation.pixelInset.y;
 	}
 
-	public void FixedUpdate()
+	public void Update()
 	{
-		// Saves the colour from the previous step, before this step rebuilds it.
+		// Saves the colour from the previous frame, before this frame rebuilds it.
 		PlayerPrefs.SetFloat("R", BodyColor.color.r);
 		PlayerPrefs.SetFloat("G", BodyColor.color.g);
 		PlayerPrefs.SetFloat("B", BodyColor.color.b);
-		// This save also writes the Tracks value set on the previous step.
+		// This save also writes the Tracks value set on the previous frame.
 		PlayerPrefs.Save();
 		// Tints the saturation track with the body colour at half strength and half alpha.
 		Saturation.color = new Color(BodyColor.color.r/2, BodyColor.color.g/2, BodyColor.color.b/2, 0.5f);
@@ -113,7 +113,7 @@ public class PaintShop : MonoBehaviour
 			if (i.phase == TouchPhase.Ended && Cheat1.HitTest(i.position)) PlayerPrefs.SetInt("Tracks", 20);
 		}
 		var sliderInset = Slider.pixelInset;
-		// Each step moves the knob a tenth of its remaining distance.
+		// Each frame moves the knob a tenth of its remaining distance.
 		sliderInset.x = Mathf.Lerp(Slider.pixelInset.x, TouchPosX - 30, 0.1f);
 		Slider.pixelInset = sliderInset;
 		var valueSliderInset = ValueSlider.pixelInset;

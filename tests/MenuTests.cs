@@ -35,7 +35,7 @@ public class MenuTests
 	{
 		var play = new Play().Load("MENU1").Run("", "Began 270 70");
 		Assert.Contains("SMOKE ON white", play.Screen);
-		play.Run("Began 20 80", "Began 20 350", "Began 20 210", "Moved 460 50");
+		play.Run("Began 20 80").Step().Run("Began 20 350", "Began 20 210", "Moved 460 50");
 		Assert.Contains("SMOKE OFF white", play.Screen);
 		Assert.Contains("STABILIZATION     80% white", play.Screen);
 		Assert.Equal((1, 1, 1, 445f), (PlayerPrefs.GetInt("SmokeMode"), PlayerPrefs.GetInt("Colors"), PlayerPrefs.GetInt("Vignetting"), PlayerPrefs.GetFloat("Stabilization")));

@@ -35,5 +35,12 @@ public class Play
 		return this;
 	}
 
+	// One more physics step in the last frame, as Unity runs when a frame outlasts the 0.02 s step.
+	public Play Step()
+	{
+		foreach (var script in Object.FindObjectsOfType<MonoBehaviour>()) script.GetType().GetMethod("FixedUpdate")?.Invoke(script, null);
+		return this;
+	}
+
 	public static T Find<T>() where T : Object => Object.FindObjectsOfType<T>().Single();
 }
