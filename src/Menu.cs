@@ -410,11 +410,11 @@ public class Menu : MonoBehaviour
 			this.CamCentre.position = new Vector3(Mathf.Lerp(this.CamCentre.position.x, 32.41286f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.y, 1.398528f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.z, 9.496501f, 0.0600000024f));
 			this.CamCentre.eulerAngles = new Vector3(357.7308f, 282.2225f, 1.439084f);
 		}
-		// Exact vector equality, so Maps clears only when the lerp lands on this point within
-		// Unity's Vector3 == tolerance.
+		// Once the camera lands on the track viewpoint, within Unity's Vector3 == tolerance, the
+		// options screen is closed; the track screen stays until BACK or FREESTYLE.
 		if (this.CamCentre.position == new Vector3(32.41286f, 1.398528f, 9.496501f))
 		{
-			this.Maps = false;
+			this.OptionsBool = false;
 		}
 		// Options screen. It hides the main widgets, shows the slider and toggles, and flies the
 		// camera to its options view.
@@ -557,11 +557,11 @@ public class Menu : MonoBehaviour
 			this.CamCentre.position = new Vector3(Mathf.Lerp(this.CamCentre.position.x, 26.3f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.y, 4.7f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.z, 14.4f, 0.0600000024f));
 			this.CamCentre.eulerAngles = new Vector3(360.8372f, 162.75891f, 1.439084f);
 		}
-		// Reaching the options camera point clears OptionsBool, which stops this screen's updates.
-		// No flag is set in its place.
+		// Reaching the options camera point closes the track screen; the options screen stays
+		// until BACK.
 		if (this.CamCentre.position == new Vector3(26.3f, 4.7f, 14.4f))
 		{
-			this.OptionsBool = false;
+			this.Maps = false;
 		}
 	}
 
