@@ -56,8 +56,9 @@ public class WRX : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// The stored "Torque" value is added to every gear entry, so upgrades raise all of them by
-		// the same amount; 0 when the key is unset.
+		// The stored "Torque" value is added to every gear entry and to the engine's Torque, so
+		// upgrades raise the gas pedal's motor torque; 0 when the key is unset.
+		Torque += PlayerPrefs.GetInt("Torque");
 		Gear1Ratio = 400 + PlayerPrefs.GetInt("Torque");
 		Gear2Ratio = 350 + PlayerPrefs.GetInt("Torque");
 		Gear3Ratio = 300 + PlayerPrefs.GetInt("Torque");

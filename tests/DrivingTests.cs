@@ -6,9 +6,11 @@ public class DrivingTests
 	[Fact]
 	public void GasBrakeAndHandbrakeActWhileHeld()
 	{
-		var play = new Play().Load("Track1").Run("Stationary 680 60");
+		var play = new Play();
+		PlayerPrefs.SetInt("Torque", 100);
+		play.Load("Track1").Run("Stationary 680 60");
 		var car = Play.Find<WRX>();
-		Assert.Equal((1800f, 1800f), (car.RL.motorTorque, car.RR.motorTorque));
+		Assert.Equal((1900f, 1900f), (car.RL.motorTorque, car.RR.motorTorque));
 		play.Run("Ended 680 60", "car 5 100", "Stationary 540 60");
 		Assert.Equal((0f, 500f, 350f), (car.RL.motorTorque, car.RL.brakeTorque, car.FL.brakeTorque));
 		play.Run("Ended 540 60", "car 0 0", "Stationary 540 60");
