@@ -76,8 +76,8 @@ public class PaintShop : MonoBehaviour
 		V = 0.5f;
 		S = 1;
 		TouchPosX = Paint.pixelInset.x;
-		TouchPosY1 = Value.pixelInset.y + 300;
-		TouchPosY2 = Saturation.pixelInset.y;
+		TouchPosY1 = Value.pixelInset.y + V * 300;
+		TouchPosY2 = Saturation.pixelInset.y + S * 300;
 	}
 
 	public void Update()
