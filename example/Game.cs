@@ -84,7 +84,7 @@ public class Game
 		if (Application.levelToLoad >= 0) Load(Application.levelToLoad);
 	}
 
-	private static void Send(string message, params object[] arguments)
+	public static void Send(string message, params object[] arguments)
 	{
 		foreach (var script in Object.FindObjectsOfType<MonoBehaviour>())
 		{

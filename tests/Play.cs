@@ -38,7 +38,7 @@ public class Play
 	// One more physics step in the last frame, as Unity runs when a frame outlasts the 0.02 s step.
 	public Play Step()
 	{
-		foreach (var script in Object.FindObjectsOfType<MonoBehaviour>()) script.GetType().GetMethod("FixedUpdate")?.Invoke(script, null);
+		Game.Send("FixedUpdate");
 		return this;
 	}
 
