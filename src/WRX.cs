@@ -428,6 +428,7 @@ public class WRX : MonoBehaviour
 			{
 				RL.brakeTorque = 0;
 				RR.brakeTorque = 0;
+				Friction1 = 6;
 			}
 			
 			if (touch.phase == TouchPhase.Stationary && Gas.HitTest(touch.position)) 
@@ -490,12 +491,12 @@ public class WRX : MonoBehaviour
 		}
 
 			// Gas at high revs lowers Friction1, which lowers rear grip below and lets the tail
-			// slide.
-			if (Acc && EngineSound > 0.5f)
+			// slide; the handbrake's 1.5 stays until its release.
+			if (Acc && EngineSound > 0.5f && Friction1 != 1.5f)
 			{
 					Friction1 = 1.7f;
 			}
-			else Friction1 = 6;
+			else if (Friction1 != 1.5f) Friction1 = 6;
 			
 			curve = RR.sidewaysFriction;
 			// Grip falls as speed rises: at 10 m/s with Friction1 6, 13000 / (10 / 6) = 7800. At
