@@ -499,34 +499,34 @@ public class WRX : MonoBehaviour
 			else if (Friction1 != 1.5f) Friction1 = 6;
 			
 			curve = RR.sidewaysFriction;
-			// Grip falls as speed rises: at 10 m/s with Friction1 6, 13000 / (10 / 6) = 7800. At
-			// zero speed the division gives infinity.
-			curve.extremumValue = 13000 / (rigidbody.velocity.magnitude / Friction1);
+			// Grip falls as speed rises: at 10 m/s with Friction1 6, 13000 / (10 / 6) = 7800. Below
+			// 1 m/s the speed counts as 1, so grip stays finite at a standstill.
+			curve.extremumValue = 13000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / Friction1);
 			RR.sidewaysFriction = curve;
 			curve = RL.sidewaysFriction;
-			curve.extremumValue = 13000 / (rigidbody.velocity.magnitude / Friction1);
+			curve.extremumValue = 13000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / Friction1);
 			RL.sidewaysFriction = curve;
 			
 			curve = RR.sidewaysFriction;
-			curve.asymptoteValue = 15000 / (rigidbody.velocity.magnitude / Friction1);
+			curve.asymptoteValue = 15000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / Friction1);
 			RR.sidewaysFriction = curve;
 			curve = RL.sidewaysFriction;
-			curve.asymptoteValue = 15000 / (rigidbody.velocity.magnitude / Friction1);
+			curve.asymptoteValue = 15000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / Friction1);
 			RL.sidewaysFriction = curve;
 			
 			
 			curve = FR.sidewaysFriction;
-			curve.extremumValue = 15000 / (rigidbody.velocity.magnitude / FrictionF);
+			curve.extremumValue = 15000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / FrictionF);
 			FR.sidewaysFriction = curve;
 			curve = FL.sidewaysFriction;
-			curve.extremumValue = 15000 / (rigidbody.velocity.magnitude / FrictionF);
+			curve.extremumValue = 15000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / FrictionF);
 			FL.sidewaysFriction = curve;
 			
 			curve = FR.sidewaysFriction;
-			curve.asymptoteValue = 25000 / (rigidbody.velocity.magnitude / FrictionF);
+			curve.asymptoteValue = 25000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / FrictionF);
 			FR.sidewaysFriction = curve;
 			curve = FL.sidewaysFriction;
-			curve.asymptoteValue = 25000 / (rigidbody.velocity.magnitude / FrictionF);
+			curve.asymptoteValue = 25000 / (Mathf.Max(rigidbody.velocity.magnitude, 1) / FrictionF);
 			FL.sidewaysFriction = curve;
 	}
 }
