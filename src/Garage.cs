@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [System.Serializable]
 public class Garage : MonoBehaviour
 {
@@ -1567,7 +1566,7 @@ public class Garage : MonoBehaviour
         }
         // Refreshed on every frame, so the shown cash follows the saved Money value after any
         // purchase. For example, Money 1500 shows "CASH: 1500".
-        CashText.text = RuntimeServices.op_Addition("CASH: ", PlayerPrefs.GetInt("Money").ToString());
+        CashText.text = "CASH: " + PlayerPrefs.GetInt("Money");
     }
     /// <summary>
     /// Empty entry point. Unity does not call a method named Main on a MonoBehaviour, so this has

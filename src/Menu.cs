@@ -227,7 +227,7 @@ public class Menu : MonoBehaviour
 	{
 		// The cash label is refreshed from preferences every frame, so changes saved by other
 		// scenes show without extra code.
-		this.CashText.text = string.Concat("CASH: ", PlayerPrefs.GetInt("Money").ToString());
+		this.CashText.text = "CASH: " + PlayerPrefs.GetInt("Money");
 		// This block only lays out the main screen and reads its buttons. Flags changed here take
 		// effect later in the same frame, because the Maps and Options blocks below are checked
 		// afterwards.
@@ -487,7 +487,7 @@ public class Menu : MonoBehaviour
 			PlayerPrefs.Save();
 			// Percentage is (stored - bar x + 15) / 4.5. With the bar at 100, a touch at x 550
 			// stores 535 and shows 100%. A touch at x 115 shows 3%.
-			this.StabText.text = string.Concat(string.Concat("STABILIZATION     ", ((PlayerPrefs.GetFloat("Stabilization") - this.StabBar.pixelInset.x + 15) / 4.5f).ToString("F0")), "%");
+			this.StabText.text = "STABILIZATION     " + ((PlayerPrefs.GetFloat("Stabilization") - this.StabBar.pixelInset.x + 15) / 4.5f).ToString("F0") + "%";
 			for (int j = 0; j < ((Array)Input.touches).Length; j++)
 			{
 				Touch touch1 = Input.touches[j];
