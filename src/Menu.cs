@@ -52,10 +52,6 @@ public class Menu : MonoBehaviour
 
 	private bool MainBool;
 
-	public Menu()
-	{
-	}
-
 	/// <summary>
 	/// Runs once before the first Update. Preferences must be loaded here because Update
 	/// writes SmokeMode, Colors and Vignetting back from the bools every options frame.
@@ -217,7 +213,7 @@ public class Menu : MonoBehaviour
 		// The camera starts exactly on the main-screen target used in Update, so the main
 		// screen needs no fly-in.
 		this.CamCentre.position = new Vector3(27.44589f, 1.936359f, 2.5f);
-		this.CamCentre.eulerAngles = new Vector3(357.3132f, 315.0025f, (float)0);
+		this.CamCentre.eulerAngles = new Vector3(357.3132f, 315.0025f, 0);
 		// Start the slider at its saved position. The first options frame then lerps the drawn
 		// inset toward it.
 		this.SliderPos1 = PlayerPrefs.GetFloat("Stabilization");
@@ -233,79 +229,64 @@ public class Menu : MonoBehaviour
 		// afterwards.
 		if (this.MainBool)
 		{
-			int num = 0;
-			Vector3 vector3 = ((Component)this.PAINT).transform.position;
-			vector3.x = (float)num;
-			((Component)this.PAINT).transform.position = vector3;
-			int num1 = 100;
-			Vector3 vector31 = ((Component)this.StabBar).transform.position;
-			vector31.x = (float)num1;
-			((Component)this.StabBar).transform.position = vector31;
-			int num2 = 100;
-			Vector3 vector32 = ((Component)this.StabText).transform.position;
-			vector32.x = (float)num2;
-			((Component)this.StabText).transform.position = vector32;
-			int num3 = 100;
-			Vector3 vector33 = ((Component)this.StabSlider).transform.position;
-			vector33.x = (float)num3;
-			((Component)this.StabSlider).transform.position = vector33;
-			int num4 = 100;
-			Vector3 vector34 = ((Component)this.COLORS).transform.position;
-			vector34.x = (float)num4;
-			((Component)this.COLORS).transform.position = vector34;
-			int num5 = 100;
-			Vector3 vector35 = ((Component)this.VIGNETTING).transform.position;
-			vector35.x = (float)num5;
-			((Component)this.VIGNETTING).transform.position = vector35;
-			int num6 = 100;
-			Vector3 vector36 = ((Component)this.SMOKE).transform.position;
-			vector36.x = (float)num6;
-			((Component)this.SMOKE).transform.position = vector36;
-			int num7 = 0;
-			Vector3 vector37 = ((Component)this.CashText).transform.position;
-			vector37.x = (float)num7;
-			((Component)this.CashText).transform.position = vector37;
-			int num8 = 0;
-			Vector3 vector38 = ((Component)this.START).transform.position;
-			vector38.x = (float)num8;
-			((Component)this.START).transform.position = vector38;
-			int num9 = 0;
-			Vector3 vector39 = ((Component)this.OPTIONS).transform.position;
-			vector39.x = (float)num9;
-			((Component)this.OPTIONS).transform.position = vector39;
-			int num10 = 100;
-			Vector3 vector310 = ((Component)this.BACK).transform.position;
-			vector310.x = (float)num10;
-			((Component)this.BACK).transform.position = vector310;
-			int num11 = 100;
+			Vector3 paintPosition = this.PAINT.transform.position;
+			paintPosition.x = 0;
+			this.PAINT.transform.position = paintPosition;
+			Vector3 stabBarPosition = this.StabBar.transform.position;
+			stabBarPosition.x = 100;
+			this.StabBar.transform.position = stabBarPosition;
+			Vector3 stabTextPosition = this.StabText.transform.position;
+			stabTextPosition.x = 100;
+			this.StabText.transform.position = stabTextPosition;
+			Vector3 stabSliderPosition = this.StabSlider.transform.position;
+			stabSliderPosition.x = 100;
+			this.StabSlider.transform.position = stabSliderPosition;
+			Vector3 colorsPosition = this.COLORS.transform.position;
+			colorsPosition.x = 100;
+			this.COLORS.transform.position = colorsPosition;
+			Vector3 vignettingPosition = this.VIGNETTING.transform.position;
+			vignettingPosition.x = 100;
+			this.VIGNETTING.transform.position = vignettingPosition;
+			Vector3 smokePosition = this.SMOKE.transform.position;
+			smokePosition.x = 100;
+			this.SMOKE.transform.position = smokePosition;
+			Vector3 cashTextPosition = this.CashText.transform.position;
+			cashTextPosition.x = 0;
+			this.CashText.transform.position = cashTextPosition;
+			Vector3 startPosition = this.START.transform.position;
+			startPosition.x = 0;
+			this.START.transform.position = startPosition;
+			Vector3 optionsPosition = this.OPTIONS.transform.position;
+			optionsPosition.x = 0;
+			this.OPTIONS.transform.position = optionsPosition;
+			Vector3 backPosition = this.BACK.transform.position;
+			backPosition.x = 100;
+			this.BACK.transform.position = backPosition;
 			// FREESTYLE is hidden here and again in the second MainBool block below. BACK's Maps
 			// handler can set MainBool after this point.
-			Vector3 vector311 = ((Component)this.FREESTYLE).transform.position;
-			vector311.x = (float)num11;
-			((Component)this.FREESTYLE).transform.position = vector311;
+			Vector3 freestylePosition = this.FREESTYLE.transform.position;
+			freestylePosition.x = 100;
+			this.FREESTYLE.transform.position = freestylePosition;
 			// Only touches in the Began phase count, so holding a finger on a button fires it
 			// once.
-			for (int i = 0; i < ((Array)Input.touches).Length; i++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch = Input.touches[i];
-				if (touch.phase == TouchPhase.Began && ((GUIElement)this.START).HitTest((Vector3)touch.position))
+				if (touch.phase == TouchPhase.Began && this.START.HitTest(touch.position))
 				{
 					this.Maps = true;
 					this.MainBool = false;
 				}
 			}
-			for (int j = 0; j < ((Array)Input.touches).Length; j++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch1 = Input.touches[j];
-				if (touch1.phase == TouchPhase.Began && ((GUIElement)this.PAINT).HitTest((Vector3)touch1.position))
+				if (touch.phase == TouchPhase.Began && this.PAINT.HitTest(touch.position))
 				{
 					Application.LoadLevel("PaintShop");
 				}
 			}
-			for (int k = 0; k < ((Array)Input.touches).Length; k++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch2 = Input.touches[k];
-				if (touch2.phase == TouchPhase.Began && ((GUIElement)this.OPTIONS).HitTest((Vector3)touch2.position))
+				if (touch.phase == TouchPhase.Began && this.OPTIONS.HitTest(touch.position))
 				{
 					this.OptionsBool = true;
 					this.MainBool = false;
@@ -316,68 +297,54 @@ public class Menu : MonoBehaviour
 		// Track-selection screen. BACK and FREESTYLE are the only live buttons here.
 		if (this.Maps)
 		{
-			int num12 = 100;
-			Vector3 vector312 = ((Component)this.StabBar).transform.position;
-			vector312.x = (float)num12;
-			((Component)this.StabBar).transform.position = vector312;
-			int num13 = 100;
-			Vector3 vector313 = ((Component)this.StabText).transform.position;
-			vector313.x = (float)num13;
-			((Component)this.StabText).transform.position = vector313;
-			int num14 = 100;
-			Vector3 vector314 = ((Component)this.StabSlider).transform.position;
-			vector314.x = (float)num14;
-			((Component)this.StabSlider).transform.position = vector314;
-			int num15 = 100;
-			Vector3 vector315 = ((Component)this.PAINT).transform.position;
-			vector315.x = (float)num15;
-			((Component)this.PAINT).transform.position = vector315;
-			int num16 = 100;
-			Vector3 vector316 = ((Component)this.CashText).transform.position;
-			vector316.x = (float)num16;
-			((Component)this.CashText).transform.position = vector316;
-			int num17 = 100;
-			Vector3 vector317 = ((Component)this.COLORS).transform.position;
-			vector317.x = (float)num17;
-			((Component)this.COLORS).transform.position = vector317;
-			int num18 = 100;
-			Vector3 vector318 = ((Component)this.VIGNETTING).transform.position;
-			vector318.x = (float)num18;
-			((Component)this.VIGNETTING).transform.position = vector318;
-			int num19 = 100;
-			Vector3 vector319 = ((Component)this.SMOKE).transform.position;
-			vector319.x = (float)num19;
-			((Component)this.SMOKE).transform.position = vector319;
-			int num20 = 0;
-			Vector3 vector320 = ((Component)this.BACK).transform.position;
-			vector320.x = (float)num20;
-			((Component)this.BACK).transform.position = vector320;
-			int num21 = 100;
-			Vector3 vector321 = ((Component)this.START).transform.position;
-			vector321.x = (float)num21;
-			((Component)this.START).transform.position = vector321;
-			int num22 = 100;
-			Vector3 vector322 = ((Component)this.OPTIONS).transform.position;
-			vector322.x = (float)num22;
-			((Component)this.OPTIONS).transform.position = vector322;
-			int num23 = 0;
-			Vector3 vector323 = ((Component)this.FREESTYLE).transform.position;
-			vector323.x = (float)num23;
-			((Component)this.FREESTYLE).transform.position = vector323;
-			for (int l = 0; l < ((Array)Input.touches).Length; l++)
+			Vector3 stabBarPosition = this.StabBar.transform.position;
+			stabBarPosition.x = 100;
+			this.StabBar.transform.position = stabBarPosition;
+			Vector3 stabTextPosition = this.StabText.transform.position;
+			stabTextPosition.x = 100;
+			this.StabText.transform.position = stabTextPosition;
+			Vector3 stabSliderPosition = this.StabSlider.transform.position;
+			stabSliderPosition.x = 100;
+			this.StabSlider.transform.position = stabSliderPosition;
+			Vector3 paintPosition = this.PAINT.transform.position;
+			paintPosition.x = 100;
+			this.PAINT.transform.position = paintPosition;
+			Vector3 cashTextPosition = this.CashText.transform.position;
+			cashTextPosition.x = 100;
+			this.CashText.transform.position = cashTextPosition;
+			Vector3 colorsPosition = this.COLORS.transform.position;
+			colorsPosition.x = 100;
+			this.COLORS.transform.position = colorsPosition;
+			Vector3 vignettingPosition = this.VIGNETTING.transform.position;
+			vignettingPosition.x = 100;
+			this.VIGNETTING.transform.position = vignettingPosition;
+			Vector3 smokePosition = this.SMOKE.transform.position;
+			smokePosition.x = 100;
+			this.SMOKE.transform.position = smokePosition;
+			Vector3 backPosition = this.BACK.transform.position;
+			backPosition.x = 0;
+			this.BACK.transform.position = backPosition;
+			Vector3 startPosition = this.START.transform.position;
+			startPosition.x = 100;
+			this.START.transform.position = startPosition;
+			Vector3 optionsPosition = this.OPTIONS.transform.position;
+			optionsPosition.x = 100;
+			this.OPTIONS.transform.position = optionsPosition;
+			Vector3 freestylePosition = this.FREESTYLE.transform.position;
+			freestylePosition.x = 0;
+			this.FREESTYLE.transform.position = freestylePosition;
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch3 = Input.touches[l];
-				if (touch3.phase == TouchPhase.Began && ((GUIElement)this.BACK).HitTest((Vector3)touch3.position))
+				if (touch.phase == TouchPhase.Began && this.BACK.HitTest(touch.position))
 				{
 					this.MainBool = true;
 					this.OptionsBool = false;
 					this.Maps = false;
 				}
 			}
-			for (int m = 0; m < ((Array)Input.touches).Length; m++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch4 = Input.touches[m];
-				if (touch4.phase == TouchPhase.Began && ((GUIElement)this.FREESTYLE).HitTest((Vector3)touch4.position))
+				if (touch.phase == TouchPhase.Began && this.FREESTYLE.HitTest(touch.position))
 				{
 					PlayerPrefs.SetInt("Drifting", 1);
 					Application.LoadLevel("Maps");
@@ -388,25 +355,22 @@ public class Menu : MonoBehaviour
 		// frame and snaps the rotation at once.
 		if (this.MainBool)
 		{
-			int num24 = 100;
-			Vector3 vector324 = ((Component)this.FREESTYLE).transform.position;
-			vector324.x = (float)num24;
-			((Component)this.FREESTYLE).transform.position = vector324;
+			Vector3 freestylePosition = this.FREESTYLE.transform.position;
+			freestylePosition.x = 100;
+			this.FREESTYLE.transform.position = freestylePosition;
 			this.CamCentre.position = new Vector3(Mathf.Lerp(this.CamCentre.position.x, 27.44589f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.y, 1.936359f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.z, 2.5f, 0.0600000024f));
-			this.CamCentre.eulerAngles = new Vector3(357.3132f, 315.0025f, (float)0);
+			this.CamCentre.eulerAngles = new Vector3(357.3132f, 315.0025f, 0);
 		}
 		// Forcing MainBool false again keeps the main block from running while Maps is still set.
 		if (this.Maps)
 		{
 			this.MainBool = false;
-			int num25 = 100;
-			Vector3 vector325 = ((Component)this.START).transform.position;
-			vector325.x = (float)num25;
-			((Component)this.START).transform.position = vector325;
-			int num26 = 100;
-			Vector3 vector326 = ((Component)this.OPTIONS).transform.position;
-			vector326.x = (float)num26;
-			((Component)this.OPTIONS).transform.position = vector326;
+			Vector3 startPosition = this.START.transform.position;
+			startPosition.x = 100;
+			this.START.transform.position = startPosition;
+			Vector3 optionsPosition = this.OPTIONS.transform.position;
+			optionsPosition.x = 100;
+			this.OPTIONS.transform.position = optionsPosition;
 			this.CamCentre.position = new Vector3(Mathf.Lerp(this.CamCentre.position.x, 32.41286f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.y, 1.398528f, 0.0600000024f), Mathf.Lerp(this.CamCentre.position.z, 9.496501f, 0.0600000024f));
 			this.CamCentre.eulerAngles = new Vector3(357.7308f, 282.2225f, 1.439084f);
 		}
@@ -420,57 +384,45 @@ public class Menu : MonoBehaviour
 		// camera to its options view.
 		if (this.OptionsBool)
 		{
-			int num27 = 0;
-			Vector3 vector327 = ((Component)this.StabBar).transform.position;
-			vector327.x = (float)num27;
-			((Component)this.StabBar).transform.position = vector327;
-			int num28 = 0;
-			Vector3 vector328 = ((Component)this.StabText).transform.position;
-			vector328.x = (float)num28;
-			((Component)this.StabText).transform.position = vector328;
-			int num29 = 0;
-			Vector3 vector329 = ((Component)this.StabSlider).transform.position;
-			vector329.x = (float)num29;
-			((Component)this.StabSlider).transform.position = vector329;
-			int num30 = 100;
-			Vector3 vector330 = ((Component)this.PAINT).transform.position;
-			vector330.x = (float)num30;
-			((Component)this.PAINT).transform.position = vector330;
-			int num31 = 100;
-			Vector3 vector331 = ((Component)this.CashText).transform.position;
-			vector331.x = (float)num31;
-			((Component)this.CashText).transform.position = vector331;
-			int num32 = 0;
-			Vector3 vector332 = ((Component)this.COLORS).transform.position;
-			vector332.x = (float)num32;
-			((Component)this.COLORS).transform.position = vector332;
-			int num33 = 0;
-			Vector3 vector333 = ((Component)this.VIGNETTING).transform.position;
-			vector333.x = (float)num33;
-			((Component)this.VIGNETTING).transform.position = vector333;
-			int num34 = 0;
-			Vector3 vector334 = ((Component)this.SMOKE).transform.position;
-			vector334.x = (float)num34;
-			((Component)this.SMOKE).transform.position = vector334;
-			int num35 = 0;
-			Vector3 vector335 = ((Component)this.BACK).transform.position;
-			vector335.x = (float)num35;
-			((Component)this.BACK).transform.position = vector335;
-			int num36 = 100;
-			Vector3 vector336 = ((Component)this.START).transform.position;
-			vector336.x = (float)num36;
-			((Component)this.START).transform.position = vector336;
-			int num37 = 100;
-			Vector3 vector337 = ((Component)this.OPTIONS).transform.position;
-			vector337.x = (float)num37;
-			((Component)this.OPTIONS).transform.position = vector337;
+			Vector3 stabBarPosition = this.StabBar.transform.position;
+			stabBarPosition.x = 0;
+			this.StabBar.transform.position = stabBarPosition;
+			Vector3 stabTextPosition = this.StabText.transform.position;
+			stabTextPosition.x = 0;
+			this.StabText.transform.position = stabTextPosition;
+			Vector3 stabSliderPosition = this.StabSlider.transform.position;
+			stabSliderPosition.x = 0;
+			this.StabSlider.transform.position = stabSliderPosition;
+			Vector3 paintPosition = this.PAINT.transform.position;
+			paintPosition.x = 100;
+			this.PAINT.transform.position = paintPosition;
+			Vector3 cashTextPosition = this.CashText.transform.position;
+			cashTextPosition.x = 100;
+			this.CashText.transform.position = cashTextPosition;
+			Vector3 colorsPosition = this.COLORS.transform.position;
+			colorsPosition.x = 0;
+			this.COLORS.transform.position = colorsPosition;
+			Vector3 vignettingPosition = this.VIGNETTING.transform.position;
+			vignettingPosition.x = 0;
+			this.VIGNETTING.transform.position = vignettingPosition;
+			Vector3 smokePosition = this.SMOKE.transform.position;
+			smokePosition.x = 0;
+			this.SMOKE.transform.position = smokePosition;
+			Vector3 backPosition = this.BACK.transform.position;
+			backPosition.x = 0;
+			this.BACK.transform.position = backPosition;
+			Vector3 startPosition = this.START.transform.position;
+			startPosition.x = 100;
+			this.START.transform.position = startPosition;
+			Vector3 optionsPosition = this.OPTIONS.transform.position;
+			optionsPosition.x = 100;
+			this.OPTIONS.transform.position = optionsPosition;
 			this.MainBool = false;
-			for (int i = 0; i < ((Array)Input.touches).Length; i++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch = Input.touches[i];
 				// The slider follows only dragged touches over the bar. The stored value is the
 				// touch x minus 15, so the knob sits centred under the finger.
-				if (touch.phase == TouchPhase.Moved && ((GUIElement)this.StabBar).HitTest((Vector3)touch.position))
+				if (touch.phase == TouchPhase.Moved && this.StabBar.HitTest(touch.position))
 				{
 					this.SliderPos1 = touch.position.x - 15;
 					PlayerPrefs.SetFloat("Stabilization", touch.position.x - 15);
@@ -478,9 +430,8 @@ public class Menu : MonoBehaviour
 			}
 			// The knob eases 10% of the way toward its target each frame rather than jumping
 			// to it.
-			float single = Mathf.Lerp(this.StabSlider.pixelInset.x, this.SliderPos1, 0.1f);
 			Rect rect = this.StabSlider.pixelInset;
-			rect.x = single;
+			rect.x = Mathf.Lerp(this.StabSlider.pixelInset.x, this.SliderPos1, 0.1f);
 			this.StabSlider.pixelInset = rect;
 			// Preferences are flushed to disk every frame while options is open, including
 			// frames with no change.
@@ -488,10 +439,9 @@ public class Menu : MonoBehaviour
 			// Percentage is (stored - bar x + 15) / 4.5. With the bar at 100, a touch at x 550
 			// stores 535 and shows 100%. A touch at x 115 shows 3%.
 			this.StabText.text = "STABILIZATION     " + ((PlayerPrefs.GetFloat("Stabilization") - this.StabBar.pixelInset.x + 15) / 4.5f).ToString("F0") + "%";
-			for (int j = 0; j < ((Array)Input.touches).Length; j++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch1 = Input.touches[j];
-				if (touch1.phase == TouchPhase.Began && ((GUIElement)this.BACK).HitTest((Vector3)touch1.position))
+				if (touch.phase == TouchPhase.Began && this.BACK.HitTest(touch.position))
 				{
 					this.MainBool = true;
 					this.OptionsBool = false;
@@ -500,26 +450,23 @@ public class Menu : MonoBehaviour
 			}
 			// A toggle flips once per new touch. Two fingers landing on the same button in one
 			// frame flip it twice.
-			for (int k = 0; k < ((Array)Input.touches).Length; k++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch2 = Input.touches[k];
-				if (touch2.phase == TouchPhase.Began && ((GUIElement)this.COLORS).HitTest((Vector3)touch2.position))
+				if (touch.phase == TouchPhase.Began && this.COLORS.HitTest(touch.position))
 				{
 					this.ColorsBool = !this.ColorsBool;
 				}
 			}
-			for (int l = 0; l < ((Array)Input.touches).Length; l++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch3 = Input.touches[l];
-				if (touch3.phase == TouchPhase.Began && ((GUIElement)this.VIGNETTING).HitTest((Vector3)touch3.position))
+				if (touch.phase == TouchPhase.Began && this.VIGNETTING.HitTest(touch.position))
 				{
 					this.VigBool = !this.VigBool;
 				}
 			}
-			for (int m = 0; m < ((Array)Input.touches).Length; m++)
+			foreach (Touch touch in Input.touches)
 			{
-				Touch touch4 = Input.touches[m];
-				if (touch4.phase == TouchPhase.Began && ((GUIElement)this.SMOKE).HitTest((Vector3)touch4.position))
+				if (touch.phase == TouchPhase.Began && this.SMOKE.HitTest(touch.position))
 				{
 					this.SmokeBool = !this.SmokeBool;
 				}
