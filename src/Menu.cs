@@ -67,21 +67,18 @@ public class Menu : MonoBehaviour
 			PlayerPrefs.SetInt("NewGame", 1);
 			// A default of 450 shows as 81% on the stabilization label: (450 - 100 + 15) / 4.5 =
 			// 81.1, formatted with no decimals.
-			PlayerPrefs.SetFloat("Stabilization", (float)450);
+			PlayerPrefs.SetFloat("Stabilization", 450);
 		}
 		// Missing R, G or B keys read as 0, so the body material is black until a colour is saved.
 		// Alpha is never touched.
-		float single = PlayerPrefs.GetFloat("R");
 		Color color = this.BodyColor.color;
-		color.r = single;
+		color.r = PlayerPrefs.GetFloat("R");
 		this.BodyColor.color = color;
-		float single1 = PlayerPrefs.GetFloat("G");
 		Color color1 = this.BodyColor.color;
-		color1.g = single1;
+		color1.g = PlayerPrefs.GetFloat("G");
 		this.BodyColor.color = color1;
-		float single2 = PlayerPrefs.GetFloat("B");
 		Color color2 = this.BodyColor.color;
-		color2.b = single2;
+		color2.b = PlayerPrefs.GetFloat("B");
 		this.BodyColor.color = color2;
 		this.MainBool = true;
 		// Only stored values of 0 or 1 change these flags. Any other value keeps the value set in
@@ -112,103 +109,79 @@ public class Menu : MonoBehaviour
 		}
 		// Widgets are placed in pixels from the current screen size once at start. They are not
 		// repositioned if the resolution changes later.
-		int num = 10;
 		Vector2 vector2 = this.CashText.pixelOffset;
-		vector2.x = (float)num;
+		vector2.x = 10;
 		this.CashText.pixelOffset = vector2;
-		int height = Screen.height - 100;
 		Vector2 vector21 = this.CashText.pixelOffset;
-		vector21.y = (float)height;
+		vector21.y = Screen.height - 100;
 		this.CashText.pixelOffset = vector21;
-		int width = Screen.width - 100;
 		Vector2 vector22 = this.BACK.pixelOffset;
-		vector22.x = (float)width;
+		vector22.x = Screen.width - 100;
 		this.BACK.pixelOffset = vector22;
-		int num1 = Screen.height - 75;
 		Vector2 vector23 = this.BACK.pixelOffset;
-		vector23.y = (float)num1;
+		vector23.y = Screen.height - 75;
 		this.BACK.pixelOffset = vector23;
-		int num2 = 230;
 		Vector2 vector24 = this.StabText.pixelOffset;
-		vector24.x = (float)num2;
+		vector24.x = 230;
 		this.StabText.pixelOffset = vector24;
-		int num3 = 60;
 		Vector2 vector25 = this.StabText.pixelOffset;
-		vector25.y = (float)num3;
+		vector25.y = 60;
 		this.StabText.pixelOffset = vector25;
 		// The bar's inset x of 100 is also the zero point of the percentage formula in
 		// Update. Moving the bar requires changing that formula too.
-		int num4 = 100;
 		Rect rect = this.StabBar.pixelInset;
-		rect.x = (float)num4;
+		rect.x = 100;
 		this.StabBar.pixelInset = rect;
-		int num5 = 30;
 		Rect rect1 = this.StabBar.pixelInset;
-		rect1.y = (float)num5;
+		rect1.y = 30;
 		this.StabBar.pixelInset = rect1;
-		int num6 = 105;
 		Rect rect2 = this.StabSlider.pixelInset;
-		rect2.x = (float)num6;
+		rect2.x = 105;
 		this.StabSlider.pixelInset = rect2;
-		int num7 = 25;
 		Rect rect3 = this.StabSlider.pixelInset;
-		rect3.y = (float)num7;
+		rect3.y = 25;
 		this.StabSlider.pixelInset = rect3;
-		int width1 = Screen.width - 60;
 		Vector2 vector26 = this.PAINT.pixelOffset;
-		vector26.x = (float)width1;
+		vector26.x = Screen.width - 60;
 		this.PAINT.pixelOffset = vector26;
-		int num8 = 25;
 		Vector2 vector27 = this.PAINT.pixelOffset;
-		vector27.y = (float)num8;
+		vector27.y = 25;
 		this.PAINT.pixelOffset = vector27;
-		int num9 = 260;
 		Vector2 vector28 = this.START.pixelOffset;
-		vector28.x = (float)num9;
+		vector28.x = 260;
 		this.START.pixelOffset = vector28;
-		int height1 = Screen.height / 2;
 		Vector2 vector29 = this.START.pixelOffset;
-		vector29.y = (float)height1;
+		vector29.y = Screen.height / 2;
 		this.START.pixelOffset = vector29;
-		int num10 = 260;
 		Vector2 vector210 = this.OPTIONS.pixelOffset;
-		vector210.x = (float)num10;
+		vector210.x = 260;
 		this.OPTIONS.pixelOffset = vector210;
-		int height2 = Screen.height / 2 - 160;
 		Vector2 vector211 = this.OPTIONS.pixelOffset;
-		vector211.y = (float)height2;
+		vector211.y = Screen.height / 2 - 160;
 		this.OPTIONS.pixelOffset = vector211;
-		int num11 = 200;
 		Vector2 vector212 = this.FREESTYLE.pixelOffset;
-		vector212.x = (float)num11;
+		vector212.x = 200;
 		this.FREESTYLE.pixelOffset = vector212;
-		int height3 = Screen.height / 2 - 160;
 		Vector2 vector213 = this.FREESTYLE.pixelOffset;
-		vector213.y = (float)height3;
+		vector213.y = Screen.height / 2 - 160;
 		this.FREESTYLE.pixelOffset = vector213;
-		int num12 = 10;
 		Vector2 vector214 = this.COLORS.pixelOffset;
-		vector214.x = (float)num12;
+		vector214.x = 10;
 		this.COLORS.pixelOffset = vector214;
-		int num13 = Screen.height - 120;
 		Vector2 vector215 = this.COLORS.pixelOffset;
-		vector215.y = (float)num13;
+		vector215.y = Screen.height - 120;
 		this.COLORS.pixelOffset = vector215;
-		int num14 = 10;
 		Vector2 vector216 = this.VIGNETTING.pixelOffset;
-		vector216.x = (float)num14;
+		vector216.x = 10;
 		this.VIGNETTING.pixelOffset = vector216;
-		int num15 = Screen.height - 260;
 		Vector2 vector217 = this.VIGNETTING.pixelOffset;
-		vector217.y = (float)num15;
+		vector217.y = Screen.height - 260;
 		this.VIGNETTING.pixelOffset = vector217;
-		int num16 = 10;
 		Vector2 vector218 = this.SMOKE.pixelOffset;
-		vector218.x = (float)num16;
+		vector218.x = 10;
 		this.SMOKE.pixelOffset = vector218;
-		int num17 = Screen.height - 390;
 		Vector2 vector219 = this.SMOKE.pixelOffset;
-		vector219.y = (float)num17;
+		vector219.y = Screen.height - 390;
 		this.SMOKE.pixelOffset = vector219;
 		// The camera starts exactly on the main-screen target used in Update, so the main
 		// screen needs no fly-in.
