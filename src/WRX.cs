@@ -175,8 +175,8 @@ public class WRX : MonoBehaviour
 						DriftText.color = Color.black;
 						// Score grows by the speed each step, so at 20 m/s about 50 physics steps
 						// per second add roughly 1000 points a second.
-						ScoreNow = (int)(ScoreNow + 1 * rigidbody.velocity.magnitude);
-						ScoreAll = (int)(ScoreAll + 1 * rigidbody.velocity.magnitude);
+						ScoreNow = (int)(ScoreNow + rigidbody.velocity.magnitude);
+						ScoreAll = (int)(ScoreAll + rigidbody.velocity.magnitude);
 					}
 				}
 				else 
